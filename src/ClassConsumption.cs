@@ -812,7 +812,7 @@ namespace ConsumptionCalc {
 					} else {
 						sTargetVal = "";
 						// search last filled entry
-						for(int j = this.GetRowCount(); j >= 0; j--) {
+						for(int j = tSourceTable.GetRowCount() - 1; j >= 0; j--) {
 							sTargetVal = tSourceTable.GetData(i, j);
 							if(sTargetVal != "") {break;}
 						}
@@ -1457,9 +1457,9 @@ namespace ConsumptionCalc {
 		public void ReplaceAllToInternalDecimalSeparator() {
 			string sTemp;
 			// Starts at the factor row, so the parameter row, column names and active flags keep
-			// their text.
+			// their text; only the data columns are changed, so comments keep their commas.
 			for(int i = ClassConsumption.CCON_ROW_COLFACTOR; i < this.GetRows(); i++) {
-				for(int j = ClassConsumption.CCON_COLUMN_COMMENT; j < ClassConsumption.CCON_COLCOUNT_DATA; j++) {
+				for(int j = ClassConsumption.CCON_COLUMN_COMMENT + 1; j < ClassConsumption.CCON_COLCOUNT; j++) {
 					sTemp = GetValue(j, i);
 					sTemp = ReplaceToInternalDecimalSeparator(sTemp);
 					SetValue(j, i, sTemp);
@@ -1487,7 +1487,7 @@ namespace ConsumptionCalc {
 		public void ReplaceAllToExternalDecimalSeparator() {
 			string sTemp;
 			for(int i = ClassConsumption.CCON_ROW_COLFACTOR; i < this.GetRows(); i++) {
-				for(int j = ClassConsumption.CCON_COLUMN_COMMENT; j < ClassConsumption.CCON_COLCOUNT_DATA; j++) {
+				for(int j = ClassConsumption.CCON_COLUMN_COMMENT + 1; j < ClassConsumption.CCON_COLCOUNT; j++) {
 					sTemp = GetValue(j, i);
 					sTemp = ReplaceToExternalDecimalSeparator(sTemp);
 					SetValue(j, i, sTemp);

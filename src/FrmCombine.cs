@@ -155,6 +155,8 @@ namespace ConsumptionCalc
       if (bFailed) 
       {
         tMessageBox.DoMessageBox(m_sMCombineFailed, FrmMessageBox.MessageBoxType.MBT_ERROR);
+        // The dialog stays open, so the caller does not take a failed combine for a result.
+        DialogResult = DialogResult.None;
         return;
       }
 
