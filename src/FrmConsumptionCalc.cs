@@ -26,6 +26,8 @@ namespace ConsumptionCalc
 
         private string m_sMBackupFailed;
 
+        private const int WM_CLOSE = 0x0010;
+
         public FrmConsumptionCalc(ClassMutex tMutex)
         {
             InitializeComponent();
@@ -322,16 +324,21 @@ namespace ConsumptionCalc
         }
 
         /// <summary>
-        /// Closes the documents first; if all went, the window position and recent files are
-        /// saved.
+        /// A close request (Exit, the window's close box) closes the documents before the window,
+        /// so that a Cancel keeps everything open: the framework's own closing of MDI children
+        /// does not stop at a Cancel under Mono.
+        /// </summary>
+        protected override void WndProc(ref Message m)
+        {
+            if (m.Msg == WM_CLOSE && !CloseAllChildren()) return;
+            base.WndProc(ref m);
+        }
+
+        /// <summary>
+        /// The window position and recent files are saved.
         /// </summary>
         private void FrmConsumptionCalc_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (!CloseAllChildren())
-            {
-                e.Cancel = true;
-                return;
-            }
             TmrMutex.Enabled = false;
             m_tOptions.m_tWindowPos.GetFromForm(this, m_tOptions.m_tWindowPos.Maximized);
             m_tOptions.SaveIniFile(m_tOptions.m_sIniFile);

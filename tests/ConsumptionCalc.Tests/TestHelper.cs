@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using ConsumptionCalc;
@@ -19,6 +20,7 @@ namespace ConsumptionCalc.Tests
         protected string m_sDir;
         private static Queue<Action<Form>> m_tlAnswers = new Queue<Action<Form>>();
         private static HashSet<Form> m_tlAnswered = new HashSet<Form>();
+        private static List<string> m_tlUnexpected = new List<string>();
 
         static TestBase()
         {
@@ -33,10 +35,13 @@ namespace ConsumptionCalc.Tests
             Environment.SetEnvironmentVariable("XDG_CONFIG_HOME", m_sDir);
             m_tlAnswers.Clear();
             m_tlAnswered.Clear();
+            m_tlUnexpected.Clear();
         }
 
         public void Dispose()
         {
+            foreach (Form tForm in Application.OpenForms.Cast<Form>().ToList()) tForm.Dispose();
+            Assert.Empty(m_tlUnexpected);
             Assert.Empty(m_tlAnswers);
             try { Directory.Delete(m_sDir, true); } catch (Exception) { }
         }
@@ -64,19 +69,77 @@ namespace ConsumptionCalc.Tests
             Answer(tForm => Click(tForm, sButton));
         }
 
+        /// <summary>
+        /// A dialog that no answer waits for is noted and closed, so a test fails instead of
+        /// hanging.
+        /// </summary>
         private static void AnswerDialog(object sender, EventArgs e)
         {
-            m_tlAnswered.RemoveWhere(tForm => !tForm.Visible);
-            if (m_tlAnswers.Count == 0) return;
-            foreach (Form tForm in Application.OpenForms)
+            foreach (Form tForm in Application.OpenForms.Cast<Form>().ToList())
             {
                 if (tForm.Modal && tForm.Visible && !m_tlAnswered.Contains(tForm))
                 {
                     m_tlAnswered.Add(tForm);
-                    m_tlAnswers.Dequeue()(tForm);
+                    EventHandler tHidden = null;
+                    tHidden = delegate { m_tlAnswered.Remove(tForm); tForm.VisibleChanged -= tHidden; };
+                    tForm.VisibleChanged += tHidden;
+                    if (m_tlAnswers.Count > 0)
+                    {
+                        m_tlAnswers.Dequeue()(tForm);
+                    }
+                    else
+                    {
+                        m_tlUnexpected.Add(tForm.Text);
+                        tForm.Close();
+                    }
                     return;
                 }
             }
+        }
+
+        /// <summary>
+        /// Answers the next file dialog with the file name and its Open or Save button.
+        /// </summary>
+        protected static void AnswerFileDialog(string sFileName)
+        {
+            Answer(tForm =>
+            {
+                List<Control> tlControls = new List<Control>();
+                new ClassFormColors().GetAllSubcontrols(tForm, tlControls, false);
+                tlControls.OfType<ComboBox>().First(tCombo => tCombo.GetType() == typeof(ComboBox) && !tCombo.Text.Contains("(*.")).Text = sFileName;
+                tlControls.OfType<Button>().First(tButton => tButton.Text == "Save" || tButton.Text == "Open").PerformClick();
+            });
+        }
+
+        /// <summary>
+        /// Starts the main window with these files on the command line and the program folder of
+        /// the tests as the folder beside the program.
+        /// </summary>
+        protected static FrmConsumptionCalc StartProgram(ClassMutex tMutex, params string[] saFiles)
+        {
+            FrmConsumptionCalc tMain = new FrmConsumptionCalc(tMutex);
+            ClassOptions tOptions = Options(tMain);
+            tOptions.m_saArgs = new[] { "ConsumptionCalc.exe" }.Concat(saFiles).ToArray();
+            tOptions.m_sHomeBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
+            tOptions.m_sLanguagesFile = tOptions.m_sHomeBase + ClassOptions.LANGUAGE_FILE;
+            tMain.Show();
+            Application.DoEvents();
+            return tMain;
+        }
+
+        protected static FrmConsumptionCalc StartProgram(params string[] saFiles)
+        {
+            return StartProgram(new ClassMutex(false, "utf-8"), saFiles);
+        }
+
+        protected static ClassOptions Options(FrmConsumptionCalc tMain)
+        {
+            return (ClassOptions)GetField(tMain, "m_tOptions");
+        }
+
+        protected static ListView List(Form tChild)
+        {
+            return Find<ListView>(tChild, "LisMain");
         }
 
         protected static T Find<T>(Control tParent, string sName) where T : Control
