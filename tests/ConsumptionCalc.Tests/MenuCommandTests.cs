@@ -1,0 +1,151 @@
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace ConsumptionCalc.Tests
+{
+    public class MenuCommandTests : TestBase
+    {
+        private FrmConsumptionCalc StartWithMonth()
+        {
+            CreateMonth().SaveConsumptionFile(PathOf("february.acon"));
+            return StartProgram(PathOf("february.acon"));
+        }
+
+        [Fact]
+        public void OptionsReachEveryOpenDocument()
+        {
+            FrmConsumptionCalc tMain = StartWithMonth();
+            Assert.True(tMain.OpenConsumptionFile(PathOf("february.acon")));
+            Answer(tForm => { Find<TextBox>(tForm, "EdtDecimalSeparator").Text = ","; Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenOptions_Click");
+
+            foreach (Form tChild in tMain.MdiChildren) Assert.Equal("101,25", List(tChild).Items[0].SubItems[2].Text);
+            ClassOptions tSaved = new ClassOptions();
+            tSaved.LoadIniFile(SettingsFile);
+            Assert.Equal(",", tSaved.m_sDecimalSeparator);
+            // Refresh gives the stored day names of the test file the names of this culture.
+            AnswerClick("BtnNoToAll");
+            tMain.Close();
+        }
+
+        [Fact]
+        public void LanguageTurnsTheWindowsGermanAndBack()
+        {
+            FrmConsumptionCalc tMain = StartWithMonth();
+            ToolStripMenuItem tFile = (ToolStripMenuItem)GetField(tMain, "MenFile");
+            Form tChild = tMain.MdiChildren.Single();
+
+            Answer(tForm => { Find<ComboBox>(tForm, "CbbLanguage").SelectedItem = "Deutsch"; Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenLanguage_Click");
+            Assert.Equal("&Datei", tFile.Text);
+            Assert.Equal("Datum", List(tChild).Columns[0].Text);
+            ClassOptions tSaved = new ClassOptions();
+            tSaved.LoadIniFile(SettingsFile);
+            Assert.Equal("Deutsch", tSaved.m_sLanguageName);
+
+            Answer(tForm => { Find<ComboBox>(tForm, "CbbLanguage").SelectedItem = "English"; Click(tForm, "BtnCancel"); });
+            Invoke(tMain, "MenLanguage_Click");
+            Assert.Equal("&Datei", tFile.Text);
+            Assert.Equal("Deutsch", Options(tMain).m_sLanguageName);
+
+            Answer(tForm => { Find<ComboBox>(tForm, "CbbLanguage").SelectedItem = "English"; Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenLanguage_Click");
+            Assert.Equal("&File", tFile.Text);
+            Assert.Equal("Date", List(tChild).Columns[0].Text);
+            AnswerClick("BtnNoToAll");
+            tMain.Close();
+        }
+
+        [Fact]
+        public void CombineGivesOneUnsavedDocumentOrNone()
+        {
+            FrmConsumptionCalc tMain = StartWithMonth();
+            ClassConsumption tMarch = new ClassConsumption("utf-8");
+            tMarch.PopulateNew(2024, 3);
+            tMarch.SaveConsumptionFile(PathOf("march.acon"));
+
+            Answer(tForm => { AddFiles(tForm, "february.acon", "missing.acon"); Click(tForm, "BtnCombine"); Assert.True(tForm.Visible); Click(tForm, "BtnCancel"); });
+            AnswerClick("BtnOK");
+            Invoke(tMain, "MenCombine_Click");
+            Assert.Single(tMain.MdiChildren);
+
+            Answer(tForm => { AddFiles(tForm, "february.acon", "march.acon"); Click(tForm, "BtnCombine"); });
+            Invoke(tMain, "MenCombine_Click");
+            FrmChild tChild = (FrmChild)tMain.ActiveMdiChild;
+            Assert.Equal(2, tMain.MdiChildren.Length);
+            Assert.Equal(29 + 31, List(tChild).Items.Count);
+            Assert.Equal("2024-03-31", List(tChild).Items[59].Text);
+            Assert.Equal("Unnamed*", tChild.Text);
+
+            string sPage = "";
+            Answer(tForm => { sPage = Find<Label>(tForm, "LblPage").Text; Click(tForm, "BtnClose"); });
+            Invoke(tMain, "MenPrint_Click");
+            Assert.Equal("Page 1 / 2", sPage);
+
+            Answer(tForm => { Assert.IsType<FrmStatistics>(tForm); Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenStatistics_Click");
+            AnswerClick("BtnNoToAll");
+            tMain.Close();
+        }
+
+        private void AddFiles(Form tCombine, params string[] saNames)
+        {
+            ListView tList = Find<ListView>(tCombine, "LisFiles");
+            foreach (string sName in saNames) tList.Items.Add(sName).SubItems.Add(PathOf(sName));
+        }
+
+        [Fact]
+        public void EditCommandsWorkOnTheActiveDocument()
+        {
+            FrmConsumptionCalc tMain = StartWithMonth();
+            FrmChild tChild = (FrmChild)tMain.ActiveMdiChild;
+            ListView tList = List(tChild);
+
+            Invoke(tMain, "MenSelectAll_Click");
+            Assert.Equal(29, tList.SelectedItems.Count);
+            Invoke(tMain, "MenInvertSelection_Click");
+            Assert.Empty(tList.SelectedItems);
+
+            tList.Items[1].Selected = true;
+            Invoke(tMain, "MenCopy_Click");
+            tList.Items[1].Selected = false;
+            tList.Items[5].Selected = true;
+            Invoke(tMain, "MenPaste_Click");
+            Assert.Equal("103.75", tChild.m_tConsumption.GetData(0, 5));
+            Assert.Equal("meter read, all fine", tChild.m_tConsumption.GetComment(5));
+            Invoke(tMain, "MenUndo_Click");
+            Assert.Equal("", tChild.m_tConsumption.GetData(0, 5));
+
+            AnswerClick("BtnYes");
+            Invoke(tMain, "MenDeleteValues_Click");
+            Assert.Equal("", tList.Items[5].SubItems[2].Text);
+
+            Answer(tForm => { Find<TextBox>(tForm, "EdtTitle").Text = "Gas only"; Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenEditMonth_Click");
+            Assert.Equal("Gas only", tChild.m_tConsumption.GetTitle());
+
+            string sProperties = "";
+            Answer(tForm => { sProperties = string.Join("|", Find<ListView>(tForm, "LisProperties").Items.Cast<ListViewItem>().Select(tItem => tItem.SubItems[1].Text)); Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenProperties_Click");
+            Assert.Contains("february.acon|" + m_sDir, sProperties);
+
+            AnswerClick("BtnYes");
+            Invoke(tMain, "MenClose_Click");
+            Assert.Contains("Gas only", File.ReadAllText(PathOf("february.acon")));
+            tMain.Close();
+        }
+
+        [Fact]
+        public void HelpAndInfoOpen()
+        {
+            FrmConsumptionCalc tMain = StartWithMonth();
+            Answer(tForm => { Assert.IsType<FrmHelp>(tForm); tForm.Close(); });
+            Invoke(tMain, "MenHelpTopics_Click");
+            Answer(tForm => { Assert.IsType<FrmInfo>(tForm); tForm.Close(); });
+            Invoke(tMain, "MenInfo_Click");
+            tMain.Close();
+        }
+    }
+}
