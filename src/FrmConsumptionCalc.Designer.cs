@@ -110,7 +110,7 @@ namespace ConsumptionCalc
             this.MenExit});
             this.MenFile.Name = "MenFile";
             this.MenFile.Text = "&File";
-            this.MenFile.DropDownOpening += new System.EventHandler(this.MenFile_DropDownOpening);
+            this.MenFile.DropDownOpening += new System.EventHandler(this.MenMain_DropDownOpening);
             // 
             // MenNew
             // 
@@ -206,7 +206,7 @@ namespace ConsumptionCalc
             this.MenInvertSelection});
             this.MenEdit.Name = "MenEdit";
             this.MenEdit.Text = "&Edit";
-            this.MenEdit.DropDownOpening += new System.EventHandler(this.MenFile_DropDownOpening);
+            this.MenEdit.DropDownOpening += new System.EventHandler(this.MenMain_DropDownOpening);
             // 
             // MenEditMonth
             // 
@@ -284,7 +284,7 @@ namespace ConsumptionCalc
             this.MenLanguage});
             this.MenExtras.Name = "MenExtras";
             this.MenExtras.Text = "E&xtras";
-            this.MenExtras.DropDownOpening += new System.EventHandler(this.MenFile_DropDownOpening);
+            this.MenExtras.DropDownOpening += new System.EventHandler(this.MenMain_DropDownOpening);
             // 
             // MenStatistics
             // 
@@ -339,7 +339,7 @@ namespace ConsumptionCalc
             this.MenInfo});
             this.MenHelp.Name = "MenHelp";
             this.MenHelp.Text = "&Help";
-            this.MenHelp.DropDownOpening += new System.EventHandler(this.MenFile_DropDownOpening);
+            this.MenHelp.DropDownOpening += new System.EventHandler(this.MenMain_DropDownOpening);
             // 
             // MenHelpTopics
             // 

@@ -23,6 +23,7 @@ namespace ConsumptionCalc
         private ClassInit m_tLanguage;
         private ClassMutex m_tMutex;
         private Font m_tFont;
+        private Font m_tDefaultFont;
 
         private string m_sMBackupFailed;
 
@@ -80,9 +81,10 @@ namespace ConsumptionCalc
         /// </summary>
         private void UpdateFontAndColors()
         {
-            if (m_tFont == null) m_tFont = this.Font;
+            if (m_tDefaultFont == null) m_tDefaultFont = this.Font;
+            m_tFont = m_tDefaultFont;
             if (m_tOptions.m_bUseFontSettings)
-                m_tFont = m_tOptions.CreateFont(m_tOptions.m_sFontName, m_tOptions.m_fFontSize, m_tFont);
+                m_tFont = m_tOptions.CreateFont(m_tOptions.m_sFontName, m_tOptions.m_fFontSize, m_tDefaultFont);
             m_tOptions.m_tFont = m_tFont;
             this.Font = m_tFont;
             MenMain.Font = m_tFont;
@@ -483,7 +485,7 @@ namespace ConsumptionCalc
         /// <summary>
         /// Items that need a document are enabled only while one is open.
         /// </summary>
-        private void MenFile_DropDownOpening(object sender, EventArgs e)
+        private void MenMain_DropDownOpening(object sender, EventArgs e)
         {
             bool bDocument = GetActiveChild() != null;
             foreach (ToolStripItem tItem in new ToolStripItem[] { MenSave, MenSaveAs, MenBackup, MenClose, MenCloseAll,
@@ -496,7 +498,7 @@ namespace ConsumptionCalc
         private void FrmConsumptionCalc_MdiChildActivate(object sender, EventArgs e)
         {
             FrmChild tChild = GetActiveChild();
-            MenFile_DropDownOpening(sender, e);
+            MenMain_DropDownOpening(sender, e);
             if (tChild == null) return;
             if (tChild.m_tTabPage != null) TabDocuments.SelectedTab = tChild.m_tTabPage;
             tChild.PerformAction(FrmChild.ActionType.ResizeListView);

@@ -107,7 +107,7 @@ namespace ConsumptionCalc.Tests
             Assert.Contains("changed", File.ReadAllText(PathOf("a.acon")));
             Assert.Contains("changed", File.ReadAllText(PathOf("b.acon")));
 
-            Invoke(tMain, "MenFile_DropDownOpening");
+            Invoke(tMain, "MenMain_DropDownOpening");
             Assert.False(((ToolStripMenuItem)GetField(tMain, "MenSave")).Enabled);
             Assert.False(((ToolStripMenuItem)GetField(tMain, "MenEdit")).Enabled);
             tMain.Close();
