@@ -129,11 +129,15 @@ namespace ConsumptionCalc
 		}
 
 		/// <summary>
-		/// Prints every page in turn, each drawn to the printer's page bounds.
+		/// Prints every page in turn, each drawn to the whole page.
 		/// </summary>
 		private void PrdDocument_PrintPage(object sender, PrintPageEventArgs e)
 		{
-			ClassPrintPreview tPrint = new ClassPrintPreview(Font, e.Graphics, e.PageBounds.Width, e.PageBounds.Height, m_tTable);
+			// Drawn in points: Mono's printing takes the pixel sizes of ClassPrintPreview's fonts as
+			// points. The page bounds come in hundredths of an inch.
+			e.Graphics.PageUnit = GraphicsUnit.Point;
+			ClassPrintPreview tPrint = new ClassPrintPreview(Font, e.Graphics, e.PageBounds.Width * 72 / 100,
+				e.PageBounds.Height * 72 / 100, m_tTable);
 			tPrint.SetDPIValue((int)e.Graphics.DpiX);
 			tPrint.SetOptions(EdtTitle.Text, ChkPageNumbers.Checked, ChkLines.Checked, ChkBorder.Checked);
 			tPrint.SetCurrentPage((m_iPrintRow - 1) / ClassPrintPreview.CPPRV_LINECOUNT + 1);
