@@ -288,6 +288,7 @@ namespace ConsumptionCalc
                 return;
             }
             ShowChild(tChild);
+            tChild.m_iSelectedItem = 0;
             tChild.PerformAction(FrmChild.ActionType.Refresh);
         }
 

@@ -114,6 +114,29 @@ namespace ConsumptionCalc.Tests
         }
 
         [Fact]
+        public void TabsBringTheirDocumentForwardAndFollowTheSetting()
+        {
+            FrmConsumptionCalc tMain = StartWithTwoChangedFiles();
+            TabControl tTabs = (TabControl)GetField(tMain, "TabDocuments");
+            Assert.Equal(new[] { "a.acon", "b.acon" }, tTabs.TabPages.Cast<TabPage>().Select(tTab => tTab.Text));
+            tTabs.SelectedIndex = 0;
+            Assert.Equal(PathOf("a.acon"), ((FrmChild)tMain.ActiveMdiChild).m_sFileName);
+            tTabs.SelectedIndex = 1;
+            Assert.Equal(PathOf("b.acon"), ((FrmChild)tMain.ActiveMdiChild).m_sFileName);
+            Assert.True(tTabs.Visible);
+
+            AnswerClick("BtnNoToAll");
+            tMain.Close();
+            ClassOptions tOptions = new ClassOptions();
+            tOptions.LoadIniFile(SettingsFile);
+            tOptions.m_bShowTabfolders = false;
+            tOptions.SaveIniFile(SettingsFile);
+            tMain = StartProgram();
+            Assert.False(((TabControl)GetField(tMain, "TabDocuments")).Visible);
+            tMain.Close();
+        }
+
+        [Fact]
         public void SingleWindowModeReusesTheOpenDocument()
         {
             FrmConsumptionCalc tMain = StartWithTwoChangedFiles();
