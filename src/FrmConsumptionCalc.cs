@@ -242,8 +242,12 @@ namespace ConsumptionCalc
         {
             FrmChild tChild = (sender as FrmChild) ?? GetActiveChild();
             if (tChild == null) return;
-            if (tChild.m_sFileName == "") SaveChildAs(tChild);
-            else tChild.SaveConsumptionFile(tChild.m_sFileName);
+            if (tChild.m_sFileName == "")
+            {
+                SaveChildAs(tChild);
+                return;
+            }
+            tChild.SaveConsumptionFile(tChild.m_sFileName);
             tChild.PerformAction(FrmChild.ActionType.UpdateTitles);
         }
 
