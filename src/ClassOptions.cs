@@ -705,8 +705,10 @@ namespace ConsumptionCalc
             try
             {
                 // A document or folder name is opened through the shell with its associated
-                // program. Any failure returns false.
-                Process.Start(sFileName);
+                // program. Any failure returns false. Mono's shell start does not hand an
+                // existing file or a link on, so on Linux the desktop's opener gets it.
+                if (Environment.OSVersion.Platform == PlatformID.Unix) Process.Start("xdg-open", "\"" + sFileName + "\"");
+                else Process.Start(sFileName);
             }
             catch (Exception tException)
             {

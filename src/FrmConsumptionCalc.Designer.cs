@@ -65,6 +65,11 @@ namespace ConsumptionCalc
             this.MenLine07 = new System.Windows.Forms.ToolStripSeparator();
             this.MenOptions = new System.Windows.Forms.ToolStripMenuItem();
             this.MenLanguage = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenLine09 = new System.Windows.Forms.ToolStripSeparator();
+            this.MenShowTabFolders = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenAllowMultipleWindows = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenOneInstance = new System.Windows.Forms.ToolStripMenuItem();
+            this.MenDeactivateRecent = new System.Windows.Forms.ToolStripMenuItem();
             this.MenHelp = new System.Windows.Forms.ToolStripMenuItem();
             this.MenHelpTopics = new System.Windows.Forms.ToolStripMenuItem();
             this.MenReadme = new System.Windows.Forms.ToolStripMenuItem();
@@ -281,7 +286,12 @@ namespace ConsumptionCalc
             this.MenRefresh,
             this.MenLine07,
             this.MenOptions,
-            this.MenLanguage});
+            this.MenLanguage,
+            this.MenLine09,
+            this.MenShowTabFolders,
+            this.MenAllowMultipleWindows,
+            this.MenOneInstance,
+            this.MenDeactivateRecent});
             this.MenExtras.Name = "MenExtras";
             this.MenExtras.Text = "E&xtras";
             this.MenExtras.DropDownOpening += new System.EventHandler(this.MenMain_DropDownOpening);
@@ -327,6 +337,38 @@ namespace ConsumptionCalc
             this.MenLanguage.Name = "MenLanguage";
             this.MenLanguage.Text = "&Language...";
             this.MenLanguage.Click += new System.EventHandler(this.MenLanguage_Click);
+            // 
+            // MenLine09
+            // 
+            this.MenLine09.Name = "MenLine09";
+            // 
+            // MenShowTabFolders
+            // 
+            this.MenShowTabFolders.CheckOnClick = true;
+            this.MenShowTabFolders.Name = "MenShowTabFolders";
+            this.MenShowTabFolders.Text = "Show &tab folders";
+            this.MenShowTabFolders.Click += new System.EventHandler(this.MenMainWindowSetting_Click);
+            // 
+            // MenAllowMultipleWindows
+            // 
+            this.MenAllowMultipleWindows.CheckOnClick = true;
+            this.MenAllowMultipleWindows.Name = "MenAllowMultipleWindows";
+            this.MenAllowMultipleWindows.Text = "Allow &multiple windows";
+            this.MenAllowMultipleWindows.Click += new System.EventHandler(this.MenMainWindowSetting_Click);
+            // 
+            // MenOneInstance
+            // 
+            this.MenOneInstance.CheckOnClick = true;
+            this.MenOneInstance.Name = "MenOneInstance";
+            this.MenOneInstance.Text = "One &instance only";
+            this.MenOneInstance.Click += new System.EventHandler(this.MenMainWindowSetting_Click);
+            // 
+            // MenDeactivateRecent
+            // 
+            this.MenDeactivateRecent.CheckOnClick = true;
+            this.MenDeactivateRecent.Name = "MenDeactivateRecent";
+            this.MenDeactivateRecent.Text = "&Deactivate recent files";
+            this.MenDeactivateRecent.Click += new System.EventHandler(this.MenMainWindowSetting_Click);
             // 
             // MenHelp
             // 
@@ -462,6 +504,11 @@ namespace ConsumptionCalc
         private System.Windows.Forms.ToolStripSeparator MenLine07;
         private System.Windows.Forms.ToolStripMenuItem MenOptions;
         private System.Windows.Forms.ToolStripMenuItem MenLanguage;
+        private System.Windows.Forms.ToolStripSeparator MenLine09;
+        private System.Windows.Forms.ToolStripMenuItem MenShowTabFolders;
+        private System.Windows.Forms.ToolStripMenuItem MenAllowMultipleWindows;
+        private System.Windows.Forms.ToolStripMenuItem MenOneInstance;
+        private System.Windows.Forms.ToolStripMenuItem MenDeactivateRecent;
         private System.Windows.Forms.ToolStripMenuItem MenHelp;
         private System.Windows.Forms.ToolStripMenuItem MenHelpTopics;
         private System.Windows.Forms.ToolStripMenuItem MenReadme;

@@ -52,6 +52,10 @@ namespace ConsumptionCalc
 
             SetLanguage();
             UpdateRecentMenu();
+            MenShowTabFolders.Checked = m_tOptions.m_bShowTabfolders;
+            MenAllowMultipleWindows.Checked = m_tOptions.m_bAllowMultipleWindows;
+            MenOneInstance.Checked = m_tOptions.m_bOneInstance;
+            MenDeactivateRecent.Checked = m_tOptions.m_bDeactivateRecent;
             TmrMutex.Enabled = true;
         }
 
@@ -462,6 +466,22 @@ namespace ConsumptionCalc
             m_tOptions.SaveIniFile(m_tOptions.m_sIniFile);
         }
 
+        /// <summary>
+        /// The four check items of the main window's settings: the tab strip and the recent list
+        /// follow at once, the next New or Open follows the multiple windows setting, and one
+        /// instance takes effect at the next start. The settings are saved.
+        /// </summary>
+        private void MenMainWindowSetting_Click(object sender, EventArgs e)
+        {
+            m_tOptions.m_bShowTabfolders = MenShowTabFolders.Checked;
+            m_tOptions.m_bAllowMultipleWindows = MenAllowMultipleWindows.Checked;
+            m_tOptions.m_bOneInstance = MenOneInstance.Checked;
+            m_tOptions.m_bDeactivateRecent = MenDeactivateRecent.Checked;
+            TabDocuments.Visible = m_tOptions.m_bShowTabfolders;
+            UpdateRecentMenu();
+            m_tOptions.SaveIniFile(m_tOptions.m_sIniFile);
+        }
+
         private void MenHelpTopics_Click(object sender, EventArgs e)
         {
             new FrmHelp(m_tFont, m_tLanguage, m_tOptions).ShowDialog();
@@ -566,6 +586,10 @@ namespace ConsumptionCalc
             MenRefresh.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenRefresh", "R&efresh");
             MenOptions.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenOptions", "&Options...");
             MenLanguage.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenLanguage", "&Language...");
+            MenShowTabFolders.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenShowTabFolders", "Show &tab folders");
+            MenAllowMultipleWindows.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenAllowMultipleWindows", "Allow &multiple windows");
+            MenOneInstance.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenOneInstance", "One &instance only");
+            MenDeactivateRecent.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenDeactivateRecent", "&Deactivate recent files");
             MenHelp.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenHelp", "&Help");
             MenHelpTopics.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenHelpTopics", "&Help");
             MenReadme.Text = m_tLanguage.EntryGetString("FrmConsumptionCalc.MenReadme", "&Readme");

@@ -50,6 +50,11 @@ namespace ConsumptionCalc.Tests
 
             ToolStripMenuItem tRecent = (ToolStripMenuItem)GetField(tMain, "MenRecent");
             Assert.Equal("1 " + PathOf("march.acon"), tRecent.DropDownItems[0].Text);
+            ToolStripMenuItem tDeactivateRecent = (ToolStripMenuItem)GetField(tMain, "MenDeactivateRecent");
+            tDeactivateRecent.PerformClick();
+            Assert.False(tRecent.Available);
+            tDeactivateRecent.PerformClick();
+            Assert.True(tRecent.Available);
             tRecent.DropDownItems[0].PerformClick();
             tChild = (FrmChild)tMain.ActiveMdiChild;
             Assert.Equal("march.acon", tChild.Text);
@@ -125,14 +130,20 @@ namespace ConsumptionCalc.Tests
             Assert.Equal(PathOf("b.acon"), ((FrmChild)tMain.ActiveMdiChild).m_sFileName);
             Assert.True(tTabs.Visible);
 
+            ToolStripMenuItem tShowTabs = (ToolStripMenuItem)GetField(tMain, "MenShowTabFolders");
+            Assert.True(tShowTabs.Checked);
+            tShowTabs.PerformClick();
+            Assert.False(tTabs.Visible);
+
             AnswerClick("BtnNoToAll");
             tMain.Close();
-            ClassOptions tOptions = new ClassOptions();
-            tOptions.LoadIniFile(SettingsFile);
-            tOptions.m_bShowTabfolders = false;
-            tOptions.SaveIniFile(SettingsFile);
             tMain = StartProgram();
-            Assert.False(((TabControl)GetField(tMain, "TabDocuments")).Visible);
+            tTabs = (TabControl)GetField(tMain, "TabDocuments");
+            tShowTabs = (ToolStripMenuItem)GetField(tMain, "MenShowTabFolders");
+            Assert.False(tShowTabs.Checked);
+            Assert.False(tTabs.Visible);
+            tShowTabs.PerformClick();
+            Assert.True(tTabs.Visible);
             tMain.Close();
         }
 
@@ -140,7 +151,7 @@ namespace ConsumptionCalc.Tests
         public void SingleWindowModeReusesTheOpenDocument()
         {
             FrmConsumptionCalc tMain = StartWithTwoChangedFiles();
-            Options(tMain).m_bAllowMultipleWindows = false;
+            ((ToolStripMenuItem)GetField(tMain, "MenAllowMultipleWindows")).PerformClick();
             FrmChild tChild = (FrmChild)tMain.ActiveMdiChild;
             CreateMonth().SaveConsumptionFile(PathOf("c.acon"));
 
@@ -159,15 +170,13 @@ namespace ConsumptionCalc.Tests
         {
             string sAppDir = Path.GetDirectoryName(SettingsFile) + "/";
             Directory.CreateDirectory(sAppDir);
-            ClassOptions tOptions = new ClassOptions();
-            tOptions.m_bOneInstance = true;
-            tOptions.SaveIniFile(SettingsFile);
             CreateMonth().SaveConsumptionFile(PathOf("a.acon"));
 
             string sExe = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "ConsumptionCalc.exe");
             ClassMutex tMutex = new ClassMutex(true, "utf-8");
             Assert.True(tMutex.CreateMutex(sExe, sAppDir));
             FrmConsumptionCalc tMain = StartProgram(tMutex);
+            ((ToolStripMenuItem)GetField(tMain, "MenOneInstance")).PerformClick();
 
             ProcessStartInfo tStart = new ProcessStartInfo("mono", "\"" + sExe + "\" \"" + PathOf("a.acon") + "\"");
             tStart.UseShellExecute = false;

@@ -1,5 +1,8 @@
+using System;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -145,6 +148,16 @@ namespace ConsumptionCalc.Tests
             Invoke(tMain, "MenHelpTopics_Click");
             Answer(tForm => { Assert.IsType<FrmInfo>(tForm); tForm.Close(); });
             Invoke(tMain, "MenInfo_Click");
+
+            // The readme goes to the desktop's opener; this one notes what it gets.
+            File.WriteAllText(PathOf("xdg-open"), "#!/bin/sh\necho \"$1\" > \"$0.txt\" && mv \"$0.txt\" \"" + PathOf("opened") + "\"\n");
+            Process.Start("chmod", "+x " + PathOf("xdg-open")).WaitForExit();
+            string sPath = Environment.GetEnvironmentVariable("PATH");
+            Environment.SetEnvironmentVariable("PATH", m_sDir + ":" + sPath);
+            Invoke(tMain, "MenReadme_Click");
+            Environment.SetEnvironmentVariable("PATH", sPath);
+            for (int i = 0; i < 100 && !File.Exists(PathOf("opened")); i++) Thread.Sleep(50);
+            Assert.Equal(Options(tMain).m_sReadMeFile, File.ReadAllText(PathOf("opened")).Trim());
             tMain.Close();
         }
     }
