@@ -268,9 +268,10 @@ namespace ConsumptionCalc
             int iLinesPrinted = 0;
             int iCurPage = 1;
 
-            // One page holds CPPRV_LINECOUNT rows, and an empty table still counts as one page; 40
+            // Row 0 of the table is the header row that every page draws; one page holds
+            // CPPRV_LINECOUNT data rows, and an empty table still counts as one page; 40 data
             // rows give 1 page, 41 give 2, 81 give 3.
-            while(this.m_tTable.GetRows() > (iLinesPrinted + CPPRV_LINECOUNT))
+            while((this.m_tTable.GetRows() - 1) > (iLinesPrinted + CPPRV_LINECOUNT))
             {
                 iLinesPrinted += CPPRV_LINECOUNT;
 

@@ -207,7 +207,12 @@ namespace ConsumptionCalc
                 for (int iColumn = 0; iColumn < m_iColumns; iColumn++)
                 {
                     if (iColumn > 0) sbBuffer.Append(m_sCSVSeparator);
-                    sbBuffer.Append(GetValue(iColumn, iRow));
+                    // A cell holding the separator, a quote or a line break is quoted, with its
+                    // quotes doubled.
+                    string sValue = GetValue(iColumn, iRow);
+                    if (sValue.Contains(m_sCSVSeparator) || sValue.IndexOfAny(new char[] { '"', '\r', '\n' }) >= 0)
+                        sValue = "\"" + sValue.Replace("\"", "\"\"") + "\"";
+                    sbBuffer.Append(sValue);
                 }
                 sbBuffer.Append(TAB_LINEFEED);
             }

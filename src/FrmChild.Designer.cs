@@ -79,7 +79,6 @@ namespace ConsumptionCalc
             // LblSum
             // 
             this.LblSum.AutoSize = true;
-            this.LblSum.ForeColor = System.Drawing.Color.White;
             this.LblSum.Location = new System.Drawing.Point(14, 60);
             this.LblSum.Name = "LblSum";
             this.LblSum.Size = new System.Drawing.Size(33, 15);
@@ -89,7 +88,6 @@ namespace ConsumptionCalc
             // LblAverage
             // 
             this.LblAverage.AutoSize = true;
-            this.LblAverage.ForeColor = System.Drawing.Color.White;
             this.LblAverage.Location = new System.Drawing.Point(14, 43);
             this.LblAverage.Name = "LblAverage";
             this.LblAverage.Size = new System.Drawing.Size(51, 15);
@@ -99,7 +97,6 @@ namespace ConsumptionCalc
             // LblDay
             // 
             this.LblDay.AutoSize = true;
-            this.LblDay.ForeColor = System.Drawing.Color.White;
             this.LblDay.Location = new System.Drawing.Point(14, 24);
             this.LblDay.Name = "LblDay";
             this.LblDay.Size = new System.Drawing.Size(28, 15);
@@ -109,7 +106,6 @@ namespace ConsumptionCalc
             // LblDate
             // 
             this.LblDate.AutoSize = true;
-            this.LblDate.ForeColor = System.Drawing.Color.White;
             this.LblDate.Location = new System.Drawing.Point(14, 6);
             this.LblDate.Name = "LblDate";
             this.LblDate.Size = new System.Drawing.Size(33, 15);

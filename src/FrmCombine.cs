@@ -155,14 +155,12 @@ namespace ConsumptionCalc
       if (bFailed) 
       {
         tMessageBox.DoMessageBox(m_sMCombineFailed, FrmMessageBox.MessageBoxType.MBT_ERROR);
-        // The dialog stays open, so the caller does not take a failed combine for a result.
-        DialogResult = DialogResult.None;
         return;
       }
 
       // Reached only when every file was loaded or appended. On failure the error is shown and the
-      // method returns before this line.
-      Close();
+      // method returns before this line, and the dialog stays open with its list.
+      DialogResult = DialogResult.OK;
     }
     /// <summary>
     /// Selects all, inverts selection or removes selected files.
@@ -351,7 +349,6 @@ namespace ConsumptionCalc
       // 
       // BtnCombine
       // 
-      this.BtnCombine.DialogResult = System.Windows.Forms.DialogResult.OK;
       this.BtnCombine.Location = new System.Drawing.Point(229, 325);
       this.BtnCombine.Name = "BtnCombine";
       this.BtnCombine.Size = new System.Drawing.Size(125, 26);

@@ -48,14 +48,16 @@ namespace ConsumptionCalc.Tests
         [Fact]
         public void CsvExportWritesTitleHeaderAndRows()
         {
-            Assert.True(CreateMonth().ExportConsumptionFileCSV(PathOf("month.csv"), ";", ",", "yyyy-mm-dd",
+            ClassConsumption tMonth = CreateMonth();
+            tMonth.SetComment(0, "cold; \"heating\" on");
+            Assert.True(tMonth.ExportConsumptionFileCSV(PathOf("month.csv"), ";", ",", "yyyy-mm-dd",
                 "Date", "Day", "Comment", true, 0, 8));
 
             string[] saLines = File.ReadAllLines(PathOf("month.csv"));
             Assert.Equal(29 + 2, saLines.Length);
             Assert.Equal("Gas, water 2024;;;;;;;", saLines[0]);
             Assert.Equal("Date;Day;Gas;Water;Data3;Data4;Data8;Comment", saLines[1]);
-            Assert.Equal("2024-02-01;Th;101,25;0;;;;", saLines[2]);
+            Assert.Equal("2024-02-01;Th;101,25;0;;;;\"cold; \"\"heating\"\" on\"", saLines[2]);
             Assert.Equal("2024-02-02;Fr;103,75;10;;;7,5;meter read, all fine", saLines[3]);
         }
 

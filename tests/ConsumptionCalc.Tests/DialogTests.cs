@@ -52,6 +52,15 @@ namespace ConsumptionCalc.Tests
             int iLastPage = CountDarkPixels((Bitmap)Find<PictureBox>(tDlg, "PctPage").Image);
             Assert.True(iLastPage > 0 && iLastPage < iFullPage);
             tDlg.Close();
+
+            // Every page draws the header row (row 0) above up to 40 data rows.
+            foreach (int iDataRows in new[] { 40, 41 })
+            {
+                tDlg = new FrmPrintPreview(SystemFonts.DefaultFont, m_tLanguage, tMonth, m_tOptions, new ClassTable(4, 1 + iDataRows, "utf-8"));
+                tDlg.Show();
+                Assert.Equal(iDataRows == 40 ? "Page 1 / 1" : "Page 1 / 2", Find<Label>(tDlg, "LblPage").Text);
+                tDlg.Close();
+            }
         }
 
         private static int CountDarkPixels(Bitmap tBitmap)

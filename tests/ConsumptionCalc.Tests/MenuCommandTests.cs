@@ -1,5 +1,6 @@
 using System;
 using System.Diagnostics;
+using System.Drawing;
 using System.IO;
 using System.Linq;
 using System.Threading;
@@ -21,10 +22,19 @@ namespace ConsumptionCalc.Tests
         {
             FrmConsumptionCalc tMain = StartWithMonth();
             Assert.True(tMain.OpenConsumptionFile(PathOf("february.acon")));
-            Answer(tForm => { Find<TextBox>(tForm, "EdtDecimalSeparator").Text = ","; Click(tForm, "BtnOK"); });
+            Answer(tForm =>
+            {
+                Find<TextBox>(tForm, "EdtDecimalSeparator").Text = ",";
+                Find<Panel>(tForm, "PnlColorHeaderFont").BackColor = Color.Yellow;
+                Click(tForm, "BtnOK");
+            });
             Invoke(tMain, "MenOptions_Click");
 
-            foreach (Form tChild in tMain.MdiChildren) Assert.Equal("101,25", List(tChild).Items[0].SubItems[2].Text);
+            foreach (Form tChild in tMain.MdiChildren)
+            {
+                Assert.Equal("101,25", List(tChild).Items[0].SubItems[2].Text);
+                Assert.Equal(Color.Yellow.ToArgb(), Find<Label>(tChild, "LblSum").ForeColor.ToArgb());
+            }
             ClassOptions tSaved = new ClassOptions();
             tSaved.LoadIniFile(SettingsFile);
             Assert.Equal(",", tSaved.m_sDecimalSeparator);
@@ -69,7 +79,17 @@ namespace ConsumptionCalc.Tests
             tMarch.PopulateNew(2024, 3);
             tMarch.SaveConsumptionFile(PathOf("march.acon"));
 
-            Answer(tForm => { AddFiles(tForm, "february.acon", "missing.acon"); Click(tForm, "BtnCombine"); Assert.True(tForm.Visible); Click(tForm, "BtnCancel"); });
+            // A failed combine keeps the dialog open with its list; Cancel leaves no window.
+            Answer(tForm =>
+            {
+                bool bClosing = false;
+                tForm.FormClosing += delegate { bClosing = true; };
+                AddFiles(tForm, "february.acon", "missing.acon");
+                Click(tForm, "BtnCombine");
+                Assert.False(bClosing);
+                Assert.Equal(2, Find<ListView>(tForm, "LisFiles").Items.Count);
+                Click(tForm, "BtnCancel");
+            });
             AnswerClick("BtnOK");
             Invoke(tMain, "MenCombine_Click");
             Assert.Single(tMain.MdiChildren);
