@@ -122,6 +122,10 @@ namespace ConsumptionCalc.Tests
             tOptions.m_saArgs = new[] { "ConsumptionCalc.exe" }.Concat(saFiles).ToArray();
             tOptions.m_sHomeBase = AppDomain.CurrentDomain.BaseDirectory.TrimEnd('/') + "/";
             tOptions.m_sLanguagesFile = tOptions.m_sHomeBase + ClassOptions.LANGUAGE_FILE;
+            // Mono's file dialog opens in its last folder, a removed test folder, or else in a
+            // Desktop folder that may not exist, and then stops a typed name at a message.
+            ((FileDialog)GetField(tMain, "OpdFile")).InitialDirectory = Path.GetTempPath();
+            ((FileDialog)GetField(tMain, "SvdFile")).InitialDirectory = Path.GetTempPath();
             tMain.Show();
             Application.DoEvents();
             return tMain;
