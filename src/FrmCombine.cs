@@ -84,10 +84,10 @@ namespace ConsumptionCalc
           }
           if (!bFound) 
           {
-            LisFiles.Items.Add(Path.GetFileName(sFile));
             // The full path goes into sub-item 1 because Combine reads it from there. The first
-            // column holds only the file name for display.
-            LisFiles.Items[LisFiles.Items.Count - 1].SubItems.Add(sFile);
+            // column holds only the file name for display. Both are added together, because a
+            // sorted list puts the new item at its sorted place, not at the end.
+            LisFiles.Items.Add(new ListViewItem(new string[] { Path.GetFileName(sFile), sFile }));
           }
         }
       }

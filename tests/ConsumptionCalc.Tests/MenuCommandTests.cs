@@ -3,6 +3,7 @@ using System.Diagnostics;
 using System.Drawing;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -94,12 +95,27 @@ namespace ConsumptionCalc.Tests
             Invoke(tMain, "MenCombine_Click");
             Assert.Single(tMain.MdiChildren);
 
-            Answer(tForm => { AddFiles(tForm, "february.acon", "march.acon"); Click(tForm, "BtnCombine"); });
+            // A file added through Add to a list sorted by name (descending after the first
+            // click) goes to its sorted place with its own path; Combine follows the list.
+            Answer(tForm =>
+            {
+                ListView tList = Find<ListView>(tForm, "LisFiles");
+                ((FileDialog)GetField(tForm, "OpdFile")).InitialDirectory = Path.GetTempPath();
+                AddFiles(tForm, "february.acon");
+                typeof(FrmCombine).GetMethod("LisFiles_ColumnClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                    .Invoke(tForm, new object[] { tList, new ColumnClickEventArgs(0) });
+                AnswerFileDialog(PathOf("march.acon"));
+                Click(tForm, "BtnAdd");
+                Assert.Equal("march.acon", tList.Items[0].Text);
+                Assert.All(tList.Items.Cast<ListViewItem>(), tItem => Assert.Equal(PathOf(tItem.Text), tItem.SubItems[1].Text));
+                Click(tForm, "BtnCombine");
+            });
             Invoke(tMain, "MenCombine_Click");
             FrmChild tChild = (FrmChild)tMain.ActiveMdiChild;
             Assert.Equal(2, tMain.MdiChildren.Length);
-            Assert.Equal(29 + 31, List(tChild).Items.Count);
-            Assert.Equal("2024-03-31", List(tChild).Items[59].Text);
+            Assert.Equal(31 + 29, List(tChild).Items.Count);
+            Assert.Equal("2024-03-01", List(tChild).Items[0].Text);
+            Assert.Equal("2024-02-29", List(tChild).Items[59].Text);
             Assert.Equal("Unnamed*", tChild.Text);
 
             string sPage = "";
