@@ -156,11 +156,15 @@ namespace ConsumptionCalc
           tStream = GetStream(sFileName);
           baBytes = tCryptSHA.ComputeHash(tStream);
         }
-        tStream.Close();
       }
       catch (Exception)
       {
         // Something unexpected has happened
+      }
+      finally
+      {
+        // Closed also when reading fails partway.
+        if (tStream != null) tStream.Close();
       }
 
       return baBytes;

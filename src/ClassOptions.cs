@@ -640,7 +640,7 @@ namespace ConsumptionCalc
             try
             {
                 // DpiX of the desktop device context. The cast truncates any fractional DPI.
-                iDPI = (Int32)Graphics.FromHwnd(IntPtr.Zero).DpiX;
+                using (Graphics tGraphics = Graphics.FromHwnd(IntPtr.Zero)) iDPI = (Int32)tGraphics.DpiX;
             }
             catch (Exception tException)
             {

@@ -361,6 +361,7 @@ namespace ConsumptionCalc
                 // Schriftgröße berechnen (Grafikhöhe * Faktor)
                 fSize = this.m_iGraphicHeight * CPPRV_HEADERPAGES_FONT_PERC;
 
+                tFont.Dispose();
                 tFont = new Font(this.m_tFont.Name, fSize, this.m_tFont.Style, GraphicsUnit.Pixel);
 
                 // The total is recomputed from the table on each call, so the counter follows the
@@ -374,6 +375,10 @@ namespace ConsumptionCalc
                 this.m_tGraphic.DrawString(sDraw, tFont, tBrush, (float)(m_iGraphicWidth - iLineOffset - iWidth), 
                     (float)((this.m_iGraphicHeight / iOffset) - (2 * (m_iGraphicHeight / 45))));
             }
+
+            tFont.Dispose();
+            tPen.Dispose();
+            tBrush.Dispose();
         }
 
         /// <summary>
@@ -594,8 +599,13 @@ namespace ConsumptionCalc
                     m_iGraphicWidth - (2 * iLineOffset) + 2, (int)(iNewLine * (CPPRV_LINECOUNT - iRow)) + 2);
 
                 // füllen
-                this.m_tGraphic.FillRectangle(new SolidBrush(Color.White), rcFill);
+                using (SolidBrush tWhite = new SolidBrush(Color.White))
+                    this.m_tGraphic.FillRectangle(tWhite, rcFill);
             }
+
+            tFont.Dispose();
+            tPen.Dispose();
+            tBrush.Dispose();
 
             // Returns the next row to draw, i.e. the iStartRow for the next page. For example,
             // starting at 1 on a full page returns 41. On the last page it returns the table's row

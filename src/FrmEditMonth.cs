@@ -98,9 +98,9 @@ namespace ConsumptionCalc
             }
             int.TryParse(this.CbbMonth.Text, out iRet);
 
-            // Only values above 12 or below 0 are replaced by 1. 0 passes, and text that does not
-            // parse also yields 0.
-            if ((iRet < 0) || (iRet > 12))
+            // Values outside 1 to 12, and text that does not parse, are replaced by 1, so a
+            // checked month box never gives a yearly record.
+            if ((iRet < 1) || (iRet > 12))
             {
                 iRet = 1;
             }

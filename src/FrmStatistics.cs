@@ -462,8 +462,9 @@ namespace ConsumptionCalc
             iBmp = new Bitmap(this.PctGraphic.Width, this.PctGraphic.Height);
             iCanvas = Graphics.FromImage(iBmp);
 
-            iCanvas.FillRectangle(new SolidBrush(this.m_tBgColor), 0, 0,
-                this.PctGraphic.Width, this.PctGraphic.Height);
+            using (SolidBrush tBrush = new SolidBrush(this.m_tBgColor))
+                iCanvas.FillRectangle(tBrush, 0, 0,
+                    this.PctGraphic.Width, this.PctGraphic.Height);
 
             for (int i = 0; i < ClassConsumption.CCON_COLCOUNT_DATA; i++)
             {
@@ -478,6 +479,7 @@ namespace ConsumptionCalc
                         (CbbDisplayGraph.SelectedIndex - 2 == i))
                     {
                         // choose a color
+                        iPen.Dispose();
                         iPen = new Pen(
                             m_tOptions.m_tDefaultValues.GetColor(i),
                             m_tOptions.CalcDPIValue(STATS_GRAPH_PENSIZE));
@@ -490,10 +492,16 @@ namespace ConsumptionCalc
                 }
             }
 
+            iPen.Dispose();
+
             // draw the legend
             DrawLegend(ref iCanvas, this.PctGraphic.Width, this.PctGraphic.Height);
+            iCanvas.Dispose();
 
+            // The graph shown before is released once the new one is in place.
+            Image tOldImage = this.PctGraphic.Image;
             this.PctGraphic.Image = iBmp;
+            if (tOldImage != null) tOldImage.Dispose();
         }            
 
 
