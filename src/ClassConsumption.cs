@@ -372,7 +372,8 @@ namespace ConsumptionCalc {
 				if(iExportType == 2) {
 					iColsData++;
 				} else if(iExportType == 3) {
-					iColsData *=2;
+					// one difference column for each data column
+					iColsData += iColsData / iColDummy;
 					iColDummy++;
 				}
 			}
@@ -424,7 +425,7 @@ namespace ConsumptionCalc {
 					iX++;
 				}
 			}
-			tExport.SetValue(iX, iY, sMsgComment);
+			tExport.SetValue((iXmax - 1), iY, sMsgComment);
 			iY++;
 
 			// factors and startvalues
@@ -522,8 +523,9 @@ namespace ConsumptionCalc {
 						sTempVal = ReplaceToCustomDecimalSeparator(sTempVal, sDecimalSeparator, iDisplayDigits);
 						tExport.SetValue(iX, iY, sTempVal);
 						iX += iColDummy;
-						// average
-						if(iX > 1) {
+						// average, in the last column of the group; a group of one column
+						// keeps its sum
+						if(iColDummy > 1) {
 							if(iExportType != 3) {
 								sTempVal = GetStringValue(CalcAverageOfEntries(i, false), CCON_DEFAULT_ZERO);
 							} else {

@@ -228,6 +228,8 @@ namespace ConsumptionCalc
     {
       // Excluded controls and button panels are shared references; only the lists are new.
       CopyColorsTo(ref tDest);
+      tDest.SetButtonMode(m_tButtonMode);
+      tDest.SetStrictExclude(m_bStrictExclude);
       // Make a copy of the excluded controls
       tDest.ClearExcludedControls();
       for (int i = 0; i < m_tlExcludedControls.Count; i++)
@@ -272,9 +274,8 @@ namespace ConsumptionCalc
     /// <returns>New form colors instance.</returns>
     public ClassFormColors CreateCopy()
     {
-      // Built with the system-theme constructor and then overwritten. Button mode and the
-      // strict-exclude flag are not copied, so the copy has CFC_BUTTONMODE_DEF and non-strict
-      // mode.
+      // Built with the system-theme constructor and then overwritten, button mode and the
+      // strict-exclude flag included.
       ClassFormColors tTemp = new ClassFormColors();
       CopyTo(ref tTemp);
       return tTemp;
@@ -358,27 +359,25 @@ namespace ConsumptionCalc
 
         if (tControl is MenuStrip)
         {
-          SetColorDefault(ColorType.Menu, tControl.ForeColor);
-          SetColorDefault(ColorType.MenuFont, tControl.BackColor);
+          SetColorDefault(ColorType.Menu, tControl.BackColor);
+          SetColorDefault(ColorType.MenuFont, tControl.ForeColor);
         }
 
         if (tControl is Button)
         {
-          // Fonn and background are swapped
-          SetColorDefault(ColorType.Button, tControl.ForeColor);
-          SetColorDefault(ColorType.ButtonFont, tControl.BackColor);
+          SetColorDefault(ColorType.Button, tControl.BackColor);
+          SetColorDefault(ColorType.ButtonFont, tControl.ForeColor);
         }
 
         if (tControl is ToolBar)
         {
-          // Fonn and background are swapped
-          SetColorDefault(ColorType.Toolbar, tControl.ForeColor);
-          SetColorDefault(ColorType.ToolbarFont, tControl.BackColor);
+          SetColorDefault(ColorType.Toolbar, tControl.BackColor);
+          SetColorDefault(ColorType.ToolbarFont, tControl.ForeColor);
         }
 
         if (tControl is Panel)
         {
-          SetColorDefault(ColorType.Panel, tControl.ForeColor);
+          SetColorDefault(ColorType.Panel, tControl.BackColor);
         }
       }
     }
@@ -474,9 +473,9 @@ namespace ConsumptionCalc
       for (int i = 0; i < m_taColors.Length; i++)
       {
         ColorType tType = (ColorType)i;
-        // A missing key keeps the current colour, since the current value is the fallback.
+        // A missing key gives the colour of the defaults instance.
         SetColor(tType, Color.FromArgb(tInit.EntryGetInt("Color" + Enum.GetNames(typeof(ColorType))[i],
-          (int)GetColor(tType).ToArgb())));
+          (int)tDefaultColors.GetColor(tType).ToArgb())));
       }
 
       Color tColor;
@@ -485,7 +484,7 @@ namespace ConsumptionCalc
       for (int i = 0; i < m_slCutomColorNames.Count; i++)
       {
         tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCutomColorNames[i],
-          (int)m_tlCustomColors[i].ToArgb()));
+          (int)tDefaultColors.GetCustomColor(m_slCutomColorNames[i]).ToArgb()));
 
         // The name already exists, so this updates in place and the loop count does not change.
         SetCustomColor(m_slCutomColorNames[i], tColor);

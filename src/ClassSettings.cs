@@ -216,6 +216,7 @@ namespace ConsumptionCalc
             if (iRow == -1)
             {
                 AddParameter(sParameter, sValue);
+                return;
             }
             this.SetValue(SET_PARAMCOLUMN, iRow, sParameter);
             this.SetValue(SET_VALUECOLUMN, iRow, sValue);

@@ -78,6 +78,7 @@ namespace ConsumptionCalc
                 //termination was already done -> to avoid looping forbid it
                 m_tFormParent.m_bTerminateAllowed = false;
                 e.Cancel = true;
+                return;
             }
             else
             {

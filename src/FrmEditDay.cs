@@ -307,12 +307,12 @@ namespace ConsumptionCalc
         {
             // The last-value labels start hidden in the designer and are only shown here.
             // CCON_COLCOUNT_DATA must not exceed the eight entries in each list.
-            if (m_tOptions.m_bHideInactiveColumns)
+            for (int iIndex = 0; iIndex < ClassConsumption.CCON_COLCOUNT_DATA; iIndex++)
             {
-                for (int iIndex = 0; iIndex < ClassConsumption.CCON_COLCOUNT_DATA; iIndex++)
-                {
-                    m_tlLblLast[iIndex].Visible = m_tOptions.m_bShowYesterdayValues;
+                m_tlLblLast[iIndex].Visible = m_tOptions.m_bShowYesterdayValues;
 
+                if (m_tOptions.m_bHideInactiveColumns)
+                {
                     if (!m_tConsumption.IsColumnActive(iIndex))
                     {
                         m_tlLblData[iIndex].Visible = false;

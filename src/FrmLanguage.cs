@@ -102,9 +102,9 @@ namespace ConsumptionCalc
 					}
 					else
 					{
-						// Without a stored language name, the entry description is compared with
+						// Without a stored language name, the entry's file is compared with
 						// the stored language file instead.
-						if (sFileDesc == m_tOptions.m_sLanguageFile)
+						if (sFilename == m_tOptions.m_sLanguageFile)
 						{
 							m_sCurrentLanguageFile = sFilename;
 							iLangPos = iPos;

@@ -1504,8 +1504,9 @@ namespace ConsumptionCalc
 			{
 				m_tOptions.m_iDisplayDigits = ClassConsumption.CCON_COLCOUNT_DATA;
 			}
-			// Stored before StoreDefaultValues runs below, so the factor conversion reads the
-			// separator entered here; moving that call up would change which separator is used.
+			// The factors are shown with the stored separator, so they are converted before a
+			// new one is stored.
+			StoreDefaultValues(ref m_tOptions.m_tDefaultValues);
 			if (EdtDecimalSeparator.Text != "")
 			{
 				m_tOptions.m_sDecimalSeparator = EdtDecimalSeparator.Text;
@@ -1519,7 +1520,6 @@ namespace ConsumptionCalc
 			m_tOptions.m_bShowYesterdayValues = ChkShowYesterdayValues.Checked;
 			m_tOptions.m_bShowYesterdayWarning = ChkYesterdayWarning.Checked;
 			m_tOptions.m_iYesterdayWarningType = CbbYesterdayWarning.SelectedIndex;
-			StoreDefaultValues(ref m_tOptions.m_tDefaultValues);
 		}
 
 		/// <summary>

@@ -59,6 +59,25 @@ namespace ConsumptionCalc.Tests
             Assert.Equal("Date;Day;Gas;Water;Data3;Data4;Data8;Comment", saLines[1]);
             Assert.Equal("2024-02-01;Th;101,25;0;;;;\"cold; \"\"heating\"\" on\"", saLines[2]);
             Assert.Equal("2024-02-02;Fr;103,75;10;;;7,5;meter read, all fine", saLines[3]);
+
+            // Type 2 puts the row sums under their own header before the comment; type 3 with
+            // factors gives three columns for each data column, then the comment.
+            Assert.True(tMonth.ExportConsumptionFileCSV(PathOf("sums.csv"), ";", ".", "yyyy-mm-dd",
+                "Date", "Day", "Comment", true, 2, 8));
+            Assert.EndsWith(";Data8 [O];[=:];Comment", File.ReadAllLines(PathOf("sums.csv"))[1]);
+            Assert.True(tMonth.ExportConsumptionFileCSV(PathOf("rises.csv"), ";", ".", "yyyy-mm-dd",
+                "Date", "Day", "Comment", true, 3, 8));
+            saLines = File.ReadAllLines(PathOf("rises.csv"));
+            Assert.EndsWith(";Data8 [+/-];Comment", saLines[1]);
+            Assert.Equal(2 + 5 * 3 + 1, saLines[5].Split(';').Length);
+            Assert.EndsWith(";meter read, all fine", saLines[5]);
+
+            // Type 1 without factors: the total row holds the sums, start value included.
+            tMonth.SetColumnFactor(1, "1");
+            Assert.True(tMonth.ExportConsumptionFileCSV(PathOf("totals.csv"), ";", ".", "yyyy-mm-dd",
+                "Date", "Day", "Comment", true, 1, 8));
+            saLines = File.ReadAllLines(PathOf("totals.csv"));
+            Assert.Equal("[=:];;305.5;4;0;0;7.5;", saLines[saLines.Length - 1]);
         }
 
         [Fact]

@@ -37,7 +37,8 @@ namespace ConsumptionCalc.Tests
             Assert.Equal(31, List(tChild).Items.Count);
 
             List(tChild).Items[0].Selected = true;
-            Answer(tForm => { Find<TextBox>(tForm, "EdtData1").Text = "12.5"; Find<TextBox>(tForm, "EdtComment").Text = "new meter"; Click(tForm, "BtnOK"); });
+            Options(tMain).m_bShowYesterdayValues = true;
+            Answer(tForm => { Assert.True(Find<Label>(tForm, "LblLast1").Visible); Find<TextBox>(tForm, "EdtData1").Text = "12.5"; Find<TextBox>(tForm, "EdtComment").Text = "new meter"; Click(tForm, "BtnOK"); });
             Invoke(tMain, "MenEditValues_Click");
             Assert.Equal("Unnamed*", tChild.Text);
 

@@ -39,6 +39,12 @@ namespace ConsumptionCalc.Tests
             ClassOptions tSaved = new ClassOptions();
             tSaved.LoadIniFile(SettingsFile);
             Assert.Equal(",", tSaved.m_sDecimalSeparator);
+
+            // A preset factor shown with "," keeps its value when the separator turns to ".".
+            Options(tMain).m_tDefaultValues.SetFactor("2.5", 0);
+            Answer(tForm => { Find<TextBox>(tForm, "EdtDecimalSeparator").Text = "."; Click(tForm, "BtnOK"); });
+            Invoke(tMain, "MenOptions_Click");
+            Assert.Equal("2.5", Options(tMain).m_tDefaultValues.GetFactor(0));
             // Refresh gives the stored day names of the test file the names of this culture.
             AnswerClick("BtnNoToAll");
             tMain.Close();
@@ -63,6 +69,11 @@ namespace ConsumptionCalc.Tests
             Invoke(tMain, "MenLanguage_Click");
             Assert.Equal("&Datei", tFile.Text);
             Assert.Equal("Deutsch", Options(tMain).m_sLanguageName);
+
+            // Without a stored language name the stored language file is preselected.
+            Options(tMain).m_sLanguageName = "";
+            Answer(tForm => { Assert.Equal("Deutsch", Find<ComboBox>(tForm, "CbbLanguage").SelectedItem); Click(tForm, "BtnCancel"); });
+            Invoke(tMain, "MenLanguage_Click");
 
             Answer(tForm => { Find<ComboBox>(tForm, "CbbLanguage").SelectedItem = "English"; Click(tForm, "BtnOK"); });
             Invoke(tMain, "MenLanguage_Click");
