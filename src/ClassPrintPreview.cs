@@ -43,7 +43,7 @@ namespace ConsumptionCalc
         /// <summary>
         /// Default Faktor zur Berechnung der Druckerbreite zur Bildschirmschriftgröße
         /// </summary>
-        public static double CPPRPV_FACTOR_DEF = 0.707442;
+        public static double CPPRV_FACTOR_DEF = 0.707442;
 
         /// <summary>
         /// Header FontSize
@@ -222,7 +222,7 @@ namespace ConsumptionCalc
             // non-positive factor.
             if(this.m_iDPIValue <= 0)
             {
-                this.m_iDPIValue = (int)CPPRV_DEF_DPI;
+                this.m_iDPIValue = CPPRV_DEF_DPI;
             }
         }
 
@@ -243,7 +243,7 @@ namespace ConsumptionCalc
             {
                 // Multiplying before dividing keeps precision in integer arithmetic, e.g. 100 px
                 // at 300 dpi gives 100 * 300 / 96 = 312.
-                iValue = ((int)(iOriginValue * this.m_iDPIValue / CPPRV_DEF_DPI));
+                iValue = iOriginValue * this.m_iDPIValue / CPPRV_DEF_DPI;
             }
             else
             {
@@ -297,13 +297,13 @@ namespace ConsumptionCalc
         public void SetCurrentPage(int iPage)
         {
             // An out-of-range page is reset to page 1 rather than clamped to the last page.
-            if((iPage < (int)1) || (iPage > GetPageCount()))
+            if((iPage < 1) || (iPage > GetPageCount()))
             {
-                this.m_iCurrentPageIndex = (int)1;
+                this.m_iCurrentPageIndex = 1;
             }
             else
             {
-                this.m_iCurrentPageIndex = (int)iPage;
+                this.m_iCurrentPageIndex = iPage;
             }
         }
 
@@ -324,10 +324,10 @@ namespace ConsumptionCalc
 
             // Titel zeichnen
             int iWidth;
-            int iOffset = (int)17;
+            int iOffset = 17;
             // The side margin is a twentieth of the width (40 - 20); at 800 px wide it is 40 px.
             // DrawTable uses the same formula so the header line and the table edges stay aligned.
-            int iLineOffset = m_iGraphicWidth / (((int)CPPRV_LINECOUNT) - 20);
+            int iLineOffset = m_iGraphicWidth / (CPPRV_LINECOUNT - 20);
             string sDraw;
             Point ptStart;
             Point ptEnd;
@@ -348,7 +348,7 @@ namespace ConsumptionCalc
             iWidth = (int)tStringMeasurement.Width;
 
             // gestarteten String zum Zeichnen vorbereiten
-            this.m_tGraphic.DrawString(sDraw, tFont, tBrush, (float)((this.m_iGraphicWidth - iWidth) / 2), (float)((this.m_iGraphicHeight / iOffset) - tFont.Height));
+            this.m_tGraphic.DrawString(sDraw, tFont, tBrush, (this.m_iGraphicWidth - iWidth) / 2, (this.m_iGraphicHeight / iOffset) - tFont.Height);
 
             ptStart = new Point(iLineOffset, (this.m_iGraphicHeight / iOffset) + iLineOffset);
             ptEnd = new Point(m_iGraphicWidth - iLineOffset, (this.m_iGraphicHeight / iOffset) + iLineOffset);
@@ -372,8 +372,8 @@ namespace ConsumptionCalc
                 iWidth = (int)tStringMeasurement.Width;
 
                 // gestarteten String zum Zeichnen vorbereiten
-                this.m_tGraphic.DrawString(sDraw, tFont, tBrush, (float)(m_iGraphicWidth - iLineOffset - iWidth), 
-                    (float)((this.m_iGraphicHeight / iOffset) - (2 * (m_iGraphicHeight / 45))));
+                this.m_tGraphic.DrawString(sDraw, tFont, tBrush, m_iGraphicWidth - iLineOffset - iWidth, 
+                    (this.m_iGraphicHeight / iOffset) - (2 * (m_iGraphicHeight / 45)));
             }
 
             tFont.Dispose();
@@ -389,13 +389,13 @@ namespace ConsumptionCalc
         public int DrawTable(int iStartRow)
         {
             // Variablen
-            int iOffset = (int)12;
+            int iOffset = 12;
             int iOffsetColumn0 = 0;
             int iOffsetColumn1;
-            int iLineOffset = m_iGraphicWidth / (((int)CPPRV_LINECOUNT) - 20);
+            int iLineOffset = m_iGraphicWidth / (CPPRV_LINECOUNT - 20);
             int iLineStringOffset;
             int iValue;
-            int iSequenceStop = (int)0;
+            int iSequenceStop = 0;
             int iNewLine;
             int iColumns;
             int iRow;
@@ -407,18 +407,18 @@ namespace ConsumptionCalc
 
             // Usable table height is the graphic height minus the header band (height / 12) and
             // one margin at top and bottom. At 800 x 1100: margin 40, 1100 - (91 + 80) = 929.
-            iValue = (int)(m_iGraphicHeight - (((int)(m_iGraphicHeight / iOffset)) + (2 * iLineOffset)));
+            iValue = m_iGraphicHeight - ((m_iGraphicHeight / iOffset) + (2 * iLineOffset));
 
             // Row height for the header row plus CPPRV_LINECOUNT data rows; 929 / 41 = 22 px,
             // giving a table 902 px high.
-            iNewLine = (int)(iValue / (CPPRV_LINECOUNT + 1));
+            iNewLine = iValue / (CPPRV_LINECOUNT + 1);
 
             // Rechteck erstellen
-            Rectangle rcOutsideRectangle = new Rectangle(iLineOffset, (int)(m_iGraphicHeight / iOffset) + iLineOffset, 
-                m_iGraphicWidth - (2 * iLineOffset), (int)((int)iNewLine * (CPPRV_LINECOUNT + 1)));
+            Rectangle rcOutsideRectangle = new Rectangle(iLineOffset, (m_iGraphicHeight / iOffset) + iLineOffset, 
+                m_iGraphicWidth - (2 * iLineOffset), iNewLine * (CPPRV_LINECOUNT + 1));
 
             // Abstand zwischen den Spalten berechnen
-            iColumns = (int)(rcOutsideRectangle.Width / this.m_tTable.GetColumns());
+            iColumns = rcOutsideRectangle.Width / this.m_tTable.GetColumns();
 
             // benötigte Variablen
             Font tFont;
@@ -438,17 +438,17 @@ namespace ConsumptionCalc
 
             // Startzeile = Startzeile = erste Zeile
             sDraw = "";
-            iSequenceStop = (int)0;
+            iSequenceStop = 0;
 
             // Runs CPPRV_LINECOUNT + 1 times: the first line is the header row, the rest are data
             // rows.
-            for(iRow = 0; iRow <= (int)CPPRV_LINECOUNT; iRow++)
+            for(iRow = 0; iRow <= CPPRV_LINECOUNT; iRow++)
             {
                 // Westen drucken
                 iOffsetColumn0 = iLineOffset;
 
                 // Element drucken
-                iLineStringOffset = rcOutsideRectangle.Top + ((int)((iRow * (rcOutsideRectangle.Height / (int)CPPRV_LINECOUNT)) + 1));
+                iLineStringOffset = rcOutsideRectangle.Top + (iRow * (rcOutsideRectangle.Height / CPPRV_LINECOUNT)) + 1;
 
                 for (int j = 0; j < this.m_tTable.GetColumns(); j++)
                 {
@@ -457,29 +457,29 @@ namespace ConsumptionCalc
 
                     sDraw = this.m_tTable.GetValue(j, iSequenceStop);
 
-                    this.m_tGraphic.DrawString(sDraw, tFont, tBrush, (float)iOffsetColumn0, (float)iLineStringOffset);
+                    this.m_tGraphic.DrawString(sDraw, tFont, tBrush, iOffsetColumn0, iLineStringOffset);
 
                     // Abstand berechnen
                     if (j == 1)
                     {
-                        iOffsetColumn0 += (int)(iColumns / 3);
+                        iOffsetColumn0 += iColumns / 3;
                     }
                     else if (j == (this.m_tTable.GetColumns() - 1))
                     {
-                        iOffsetColumn0 += (int)(iColumns + ((iColumns / 3) * 2 * 2));
+                        iOffsetColumn0 += iColumns + ((iColumns / 3) * 2 * 2);
                     }
                     else
                     {
-                        iOffsetColumn0 += (int)iColumns;
+                        iOffsetColumn0 += iColumns;
                     }
                 }
 
                 // Row 0 is always drawn first as the header, after which drawing jumps to
                 // iStartRow. iStartRow is expected to be at least 1; with 0, row 0 would repeat on
                 // every line.
-                if (iSequenceStop == (int)0)
+                if (iSequenceStop == 0)
                 {
-                    iSequenceStop = (int)iStartRow;
+                    iSequenceStop = iStartRow;
                 }
                 else
                 {
@@ -543,25 +543,25 @@ namespace ConsumptionCalc
                 // Abstand berechnen
                 if (i == 1)
                 {
-                    iOffsetColumn0 += (int)(iColumns / 3);
+                    iOffsetColumn0 += iColumns / 3;
                 }
                 else if (i == (this.m_tTable.GetColumns() - 1))
                 {
-                    iOffsetColumn0 += (int)(iColumns + ((iColumns / 3) * 2 * 2));
+                    iOffsetColumn0 += iColumns + ((iColumns / 3) * 2 * 2);
                 }
                 else
                 {
-                    iOffsetColumn0 += (int)iColumns;
+                    iOffsetColumn0 += iColumns;
                 }
             }
 
             // horizontale Linien (Zeilen) zeichnen
-            for (int i = 0; i <= (int)CPPRV_LINECOUNT + 1; i++)
+            for (int i = 0; i <= CPPRV_LINECOUNT + 1; i++)
             {
                 iOffsetColumn0 = iLineOffset;
 
                 // Element drucken
-                iOffsetColumn1 = rcOutsideRectangle.Top + (int)((int)i * (rcOutsideRectangle.Height / (int)CPPRV_LINECOUNT));
+                iOffsetColumn1 = rcOutsideRectangle.Top + i * (rcOutsideRectangle.Height / CPPRV_LINECOUNT);
 
                 // Point erstellen
                 ptStart = new Point(iOffsetColumn0, iOffsetColumn1);
@@ -573,7 +573,7 @@ namespace ConsumptionCalc
                 ptEnd = new Point(iOffsetColumn0, iOffsetColumn1);
 
                 // Linien nach Typ
-                if ((i == 0) || (i == ((int)CPPRV_LINECOUNT + 1)) || ((i + iStartRow) == (this.m_tTable.GetRows() + 1)))
+                if ((i == 0) || (i == (CPPRV_LINECOUNT + 1)) || ((i + iStartRow) == (this.m_tTable.GetRows() + 1)))
                 {
                     if (this.m_bDrawBorder)
                     {
@@ -595,8 +595,8 @@ namespace ConsumptionCalc
                 // Paints white over everything below the last drawn row to erase the grid lines
                 // drawn past the data. The extra pixels on each side and at the bottom also cover
                 // the border's pixel width.
-                rcFill = new Rectangle(iLineOffset - 1, (int)((int)m_iGraphicHeight / iOffset) + iLineOffset + (int)((iRow + 1) * iNewLine) + 1, 
-                    m_iGraphicWidth - (2 * iLineOffset) + 2, (int)(iNewLine * (CPPRV_LINECOUNT - iRow)) + 2);
+                rcFill = new Rectangle(iLineOffset - 1, (m_iGraphicHeight / iOffset) + iLineOffset + ((iRow + 1) * iNewLine) + 1, 
+                    m_iGraphicWidth - (2 * iLineOffset) + 2, (iNewLine * (CPPRV_LINECOUNT - iRow)) + 2);
 
                 // füllen
                 using (SolidBrush tWhite = new SolidBrush(Color.White))
@@ -610,7 +610,7 @@ namespace ConsumptionCalc
             // Returns the next row to draw, i.e. the iStartRow for the next page. For example,
             // starting at 1 on a full page returns 41. On the last page it returns the table's row
             // count.
-            return (int)iSequenceStop;
+            return iSequenceStop;
         }
 
         #endregion drawfunctions
