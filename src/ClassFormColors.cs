@@ -251,7 +251,7 @@ namespace ConsumptionCalc
     /// <param name="tDest">Destination</param>
     public void CopyColorsTo(ref ClassFormColors tDest)
     {
-      for (int i = 0; i < Enum.GetNames(typeof(ColorType)).Length; i++)
+      for (int i = 0; i < CFC_COLORCOUNT; i++)
       {
         // Copies both current and default values, so ResetColors on the copy gives the same
         // result.
@@ -475,7 +475,7 @@ namespace ConsumptionCalc
         ColorType tType = (ColorType)i;
         // A missing key gives the colour of the defaults instance.
         SetColor(tType, Color.FromArgb(tInit.EntryGetInt("Color" + Enum.GetNames(typeof(ColorType))[i],
-          (int)tDefaultColors.GetColor(tType).ToArgb())));
+          tDefaultColors.GetColor(tType).ToArgb())));
       }
 
       Color tColor;
@@ -484,7 +484,7 @@ namespace ConsumptionCalc
       for (int i = 0; i < m_slCutomColorNames.Count; i++)
       {
         tColor = Color.FromArgb(tInit.EntryGetInt("ColorCustom" + m_slCutomColorNames[i],
-          (int)tDefaultColors.GetCustomColor(m_slCutomColorNames[i]).ToArgb()));
+          tDefaultColors.GetCustomColor(m_slCutomColorNames[i]).ToArgb()));
 
         // The name already exists, so this updates in place and the loop count does not change.
         SetCustomColor(m_slCutomColorNames[i], tColor);
@@ -506,14 +506,14 @@ namespace ConsumptionCalc
       {
         ColorType tType = (ColorType)i;
         tInit.EntryAddInt("Color" + Enum.GetNames(typeof(ColorType))[i],
-                          (int)GetColor(tType).ToArgb());
+                          GetColor(tType).ToArgb());
       }
 
       for (int i = 0; i < m_slCutomColorNames.Count; i++)
       {
         // Key is "ColorCustom" + name, e.g. "ColorCustomGrid".
         tInit.EntryAddInt("ColorCustom" + m_slCutomColorNames[i],
-                          (int)m_tlCustomColors[i].ToArgb());
+                          m_tlCustomColors[i].ToArgb());
       }
 
       tInit.EntryAddInt("ColorButtonMode", (int)m_tButtonMode);
