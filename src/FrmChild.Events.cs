@@ -6,7 +6,7 @@ namespace ConsumptionCalc
 {
     public partial class FrmChild : Form
     {
-        /* build frmConsAnalyzerChild */
+        /* build FrmChild */
         public FrmChild(Font tFont, ClassInit tLanguage, ref ClassOptions tOptions, FrmConsumptionCalc tParent)
         {
             System.Globalization.CultureInfo tCultureInfo = new System.Globalization.CultureInfo(System.Globalization.CultureInfo.CurrentCulture.Name);
@@ -55,7 +55,7 @@ namespace ConsumptionCalc
             SetLanguage();
         }
 
-        /* perform close of frmConsAnalyzerChild with check for changes */
+        /* perform close of FrmChild with check for changes */
         private void FrmChild_FormClosing(object sender, FormClosingEventArgs e)
         {
             FrmMessageBox tMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this, false);

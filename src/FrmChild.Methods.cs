@@ -163,8 +163,7 @@ namespace ConsumptionCalc
         {
             FrmMessageBox tMessageBox = new FrmMessageBox(Font, m_tLanguage, m_tOptions, this, false);
             String sExt;
-            // Set only when writing fails; the method returns its negation, so true means written.
-            bool bSuccess = false;
+            bool bFailed = false;
 
             /* choose type of data to save to */
             sExt = Path.GetExtension(sFileName);
@@ -178,7 +177,7 @@ namespace ConsumptionCalc
                     this.m_sMColDate, this.m_sMColDay, this.m_sMColComment,
                     m_tOptions.m_bHideInactiveColumns, m_tOptions.m_iExportType, m_tOptions.m_iDisplayDigits))
                 {
-                    bSuccess = true;
+                    bFailed = true;
                 }
             }
             else if (sExt == ".sql")
@@ -187,7 +186,7 @@ namespace ConsumptionCalc
                     m_tOptions.m_sTableName, m_tOptions.m_sDateColumn, m_tOptions.m_sDecimalSeparator,
                     m_tOptions.m_sDateFormat, m_tOptions.m_bHideInactiveColumns, m_tOptions.m_iDisplayDigits))
                 {
-                    bSuccess = true;
+                    bFailed = true;
                 }
             }
             else
@@ -207,17 +206,17 @@ namespace ConsumptionCalc
                 }
                 else
                 {
-                    bSuccess = true;
+                    bFailed = true;
                 }
             }
 
-            if (bSuccess)
+            if (bFailed)
             {
                 /* show error message */
                 tMessageBox.DoMessageBox(m_sMFailedToSave + " " + sFileName, FrmMessageBox.MessageBoxType.MBT_ERROR);
             }
 
-            return !bSuccess;
+            return !bFailed;
         }
 
         /// <summary>
@@ -341,7 +340,7 @@ namespace ConsumptionCalc
             if (tDlg.ShowDialog() == DialogResult.OK)
             {
                 StoreHeaderColumns(ref tDlg);
-                BuilderHeaderColumns();
+                BuildHeaderColumns();
                 ResizeTableStruct();
 
                 /* restore selection */
@@ -1208,7 +1207,7 @@ namespace ConsumptionCalc
         {
             if (bDoRebuild)
             {
-                BuilderHeaderColumns();
+                BuildHeaderColumns();
                 LisMain.Items.Clear();
             }
 
@@ -1335,7 +1334,7 @@ namespace ConsumptionCalc
         /// Sets the data column headers and hides or shows them. A width set by the user stays
         /// unless the column was hidden.
         /// </summary>
-        private void BuilderHeaderColumns()
+        private void BuildHeaderColumns()
         {
             for (int iIdx = 0; iIdx < ClassConsumption.CCON_COLCOUNT_DATA; ++iIdx)
             {
