@@ -453,17 +453,17 @@ namespace ConsumptionCalc
         /// @brief Show Consumption statistics within the graphical tab
         private void ShowStatsGraphical()
         {
-            Bitmap iBmp;
-            Graphics iCanvas;
-            Pen iPen = new Pen(Color.Red, 2);
+            Bitmap tBmp;
+            Graphics tCanvas;
+            Pen tPen = new Pen(Color.Red, 2);
 
             // A new bitmap the size of the anchored picture box, so the graph follows the window
             // after each resize.
-            iBmp = new Bitmap(this.PctGraphic.Width, this.PctGraphic.Height);
-            iCanvas = Graphics.FromImage(iBmp);
+            tBmp = new Bitmap(this.PctGraphic.Width, this.PctGraphic.Height);
+            tCanvas = Graphics.FromImage(tBmp);
 
             using (SolidBrush tBrush = new SolidBrush(this.m_tBgColor))
-                iCanvas.FillRectangle(tBrush, 0, 0,
+                tCanvas.FillRectangle(tBrush, 0, 0,
                     this.PctGraphic.Width, this.PctGraphic.Height);
 
             for (int i = 0; i < ClassConsumption.CCON_COLCOUNT_DATA; i++)
@@ -479,28 +479,28 @@ namespace ConsumptionCalc
                         (CbbDisplayGraph.SelectedIndex - 2 == i))
                     {
                         // choose a color
-                        iPen.Dispose();
-                        iPen = new Pen(
+                        tPen.Dispose();
+                        tPen = new Pen(
                             m_tOptions.m_tDefaultValues.GetColor(i),
                             m_tOptions.CalcDPIValue(STATS_GRAPH_PENSIZE));
 
                         // draw the graph
                         DrawGraph(i, ChkProgressive.Checked,
-                            ref iCanvas, iPen,
+                            ref tCanvas, tPen,
                             this.PctGraphic.Width, this.PctGraphic.Height);
                     }
                 }
             }
 
-            iPen.Dispose();
+            tPen.Dispose();
 
             // draw the legend
-            DrawLegend(ref iCanvas, this.PctGraphic.Width, this.PctGraphic.Height);
-            iCanvas.Dispose();
+            DrawLegend(ref tCanvas, this.PctGraphic.Width, this.PctGraphic.Height);
+            tCanvas.Dispose();
 
             // The graph shown before is released once the new one is in place.
             Image tOldImage = this.PctGraphic.Image;
-            this.PctGraphic.Image = iBmp;
+            this.PctGraphic.Image = tBmp;
             if (tOldImage != null) tOldImage.Dispose();
         }            
 
