@@ -30,8 +30,6 @@ namespace ConsumptionCalc
 		{
 			InitializeComponent();
 
-			Font tBoldFont = new Font(tFont.Name, this.Font.Size);
-
 			m_tLanguage = tLanguage;
 			m_tOptions  = tOptions;
 			this.Font   = tFont;
@@ -125,7 +123,7 @@ namespace ConsumptionCalc
 				// Each row starts 23 units below the previous one, scaled for DPI. If CalcDPIValue
 				// returns its input unchanged, row 2 starts at 11 + 2 * 23 = 57.
 				tLabel.Location = new Point(m_tOptions.CalcDPIValue(10), m_tOptions.CalcDPIValue(11) + i * m_tOptions.CalcDPIValue(iHeight));
-				tLabel.Name = "LblLanguage" + i.ToString(); ;
+				tLabel.Name = "LblLanguage" + i.ToString();
 				tLabel.Size = new Size(m_tOptions.CalcDPIValue(64), m_tOptions.CalcDPIValue(15));
 				// The tab order alternates label then link, so row i takes indices 2i and 2i+1.
 				tLabel.TabIndex = iIndex; iIndex++;
@@ -140,7 +138,7 @@ namespace ConsumptionCalc
 				tLink.ContextMenuStrip = this.PopInfo;
 				tLink.Font = new Font("Microsoft Sans Serif", 9F);
 				tLink.Location = new Point(m_tOptions.CalcDPIValue(104), m_tOptions.CalcDPIValue(11) + i * m_tOptions.CalcDPIValue(iHeight));
-				tLink.Name = "LlbTranslator" + i.ToString(); ;
+				tLink.Name = "LlbTranslator" + i.ToString();
 				tLink.Size = new Size(m_tOptions.CalcDPIValue(242), m_tOptions.CalcDPIValue(15));
 				tLink.TabIndex = iIndex; iIndex++;
 				tLink.TabStop = true;
