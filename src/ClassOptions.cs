@@ -494,7 +494,6 @@ namespace ConsumptionCalc
                 this.m_fFontSize = tInit.EntryGetFloat("FontSize", SystemFonts.MenuFont.Size);
                 this.m_bUseFontSettings = tInit.EntryGetBool("UseFontSettings", false);
                 this.m_bUseBuildInFont = tInit.EntryGetBool("UseBuildInFont", false);
-                this.m_bUseBuildInFont = tInit.EntryGetBool("UseBuildInFont", false);
                 // Both charsets pass through CheckCharset, so an unknown name becomes utf-8 and an
                 // empty one stays empty.
                 this.m_sCharset = CheckCharset(tInit.EntryGetString("Charset", ClassTable.TAB_ENCODINGCHARSET));
