@@ -1350,7 +1350,7 @@ namespace ConsumptionCalc {
 			for(int i = 0; i < GetRowCount(); i++) {
 				// Empty rows report a difference of 0, so the minimum is at most 0 whenever a row
 				// lacks a value.
-				dReturn = GetDouble(GetDataValueDifference(iColumn, i), dReturn = Double.MaxValue);
+				dReturn = GetDouble(GetDataValueDifference(iColumn, i), Double.MaxValue);
 				if(dReturn < dTemp) {
 					dTemp = dReturn;
 				}
