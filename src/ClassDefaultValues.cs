@@ -55,8 +55,8 @@ namespace ConsumptionCalc
         // Gives "Data 0", "Data 1", and so on, using the zero-based column index.
         tEntry.Name = CDV_DATAVALUE_DEF + " " + iEntry.ToString();
         // Only columns 0 to 3 start active.
-        tEntry.Active = (iEntry < 4);
-        tEntry.Factor = "1";
+        tEntry.Active = (iEntry < ClassConsumption.CCON_DEFAULT_COLUMNSACTIVE);
+        tEntry.Factor = ClassConsumption.CCON_DEFAULT_FACTOR;
         tEntry.Color = m_taPenColorsDef[iEntry];
 
         m_tlDefaultEntries.Add(tEntry);
@@ -190,9 +190,9 @@ namespace ConsumptionCalc
       // absent "DefaultFactor2" gives "1".
       for (int iEntry = 0; iEntry < m_tlDefaultEntries.Count; iEntry++)
       {
-        m_tlDefaultEntries[iEntry].Name   = tInit.EntryGetString("DefaultColumnName" + iEntry.ToString(), "Data " + iEntry.ToString());
-        m_tlDefaultEntries[iEntry].Factor = tInit.EntryGetString("DefaultFactor" + iEntry.ToString(), "1");
-        m_tlDefaultEntries[iEntry].Active = tInit.EntryGetBool("DefaultColumnActive" + iEntry.ToString(), (iEntry < 4));
+        m_tlDefaultEntries[iEntry].Name   = tInit.EntryGetString("DefaultColumnName" + iEntry.ToString(), CDV_DATAVALUE_DEF + " " + iEntry.ToString());
+        m_tlDefaultEntries[iEntry].Factor = tInit.EntryGetString("DefaultFactor" + iEntry.ToString(), ClassConsumption.CCON_DEFAULT_FACTOR);
+        m_tlDefaultEntries[iEntry].Active = tInit.EntryGetBool("DefaultColumnActive" + iEntry.ToString(), (iEntry < ClassConsumption.CCON_DEFAULT_COLUMNSACTIVE));
         m_tlDefaultEntries[iEntry].Color  = System.Drawing.Color.FromArgb(tInit.EntryGetInt("PenColor" + iEntry.ToString(),
           m_taPenColorsDef[iEntry].ToArgb()));
       }

@@ -100,7 +100,7 @@ namespace ConsumptionCalc
 
             // Values outside 1 to 12, and text that does not parse, are replaced by 1, so a
             // checked month box never gives a yearly record.
-            if ((iRet < 1) || (iRet > 12))
+            if ((iRet < 1) || (iRet > ClassConsumption.CCON_MONTH_COUNT))
             {
                 iRet = 1;
             }
