@@ -969,8 +969,8 @@ namespace ConsumptionCalc {
 			sToday = GetDataValue(iColumn, iRow);		// get value of column for today
 
 			// Row 0 is measured against the start value with the column factor applied. Example:
-			// start 50, factor 2 and a first reading of 60 give 120 - 100 = 20. With factor 1 and
-			// no start value, row 0 reports "0".
+			// start 50, factor 2 and a first reading of 60 give 120 - 100 = 20. With no start
+			// value, row 0 reports "0".
 			if(iRow == 0) {
 				// first row compare with start value
 				sOther = GetFactorValue(GetColumnStartValue(iColumn), GetColumnFactor(iColumn));
@@ -1415,10 +1415,10 @@ namespace ConsumptionCalc {
 				sTempFactor = sFactor;
 				sTempFactor = ReplaceToExternalDecimalSeparator(sTempFactor);
 				dFactor = GetDouble(sTempFactor, 1.0);
-				// Factor 1 returns the value text as given, with only "," turned into ".", so an
-				// empty value stays empty. Any other factor turns an empty or unparsable value
-				// into "0". Example: "2,5" with factor "4" gives "10".
-				if(dFactor == 1.0) {
+				// Factor 1 and an empty value return the value text as given, with only ","
+				// turned into ".", so an empty value stays empty for every factor. Any other
+				// factor turns an unparsable value into "0". Example: "2,5" with factor "4" gives "10".
+				if(dFactor == 1.0 || sTemp.Length == 0) {
 					return sTemp;
 				}
 				dNewValue = dValue * dFactor;

@@ -57,7 +57,7 @@ namespace ConsumptionCalc.Tests
             Assert.Equal(29 + 2, saLines.Length);
             Assert.Equal("Gas, water 2024;;;;;;;", saLines[0]);
             Assert.Equal("Date;Day;Gas;Water;Data3;Data4;Data8;Comment", saLines[1]);
-            Assert.Equal("2024-02-01;Th;101,25;0;;;;\"cold; \"\"heating\"\" on\"", saLines[2]);
+            Assert.Equal("2024-02-01;Th;101,25;;;;;\"cold; \"\"heating\"\" on\"", saLines[2]);
             Assert.Equal("2024-02-02;Fr;103,75;10;;;7,5;meter read, all fine", saLines[3]);
 
             // Type 2 puts the row sums under their own header before the comment; type 3 with
@@ -87,8 +87,24 @@ namespace ConsumptionCalc.Tests
 
             string[] saLines = File.ReadAllLines(PathOf("month.sql"));
             Assert.Equal(29, saLines.Length);
-            Assert.Equal("INSERT INTO Readings (Day, Gas, Water, Data3, Data4, Data8) VALUES ('2024-02-01', '101.25', '0', '', '', '');", saLines[0]);
+            Assert.Equal("INSERT INTO Readings (Day, Gas, Water, Data3, Data4, Data8) VALUES ('2024-02-01', '101.25', '', '', '', '');", saLines[0]);
             Assert.Equal("INSERT INTO Readings (Day, Gas, Water, Data3, Data4, Data8) VALUES ('2024-02-02', '103.75', '10', '', '', '7.5');", saLines[1]);
+        }
+
+        [Fact]
+        public void EmptyDayInAFactorColumnIsNoReading()
+        {
+            ClassConsumption tMonth = new ClassConsumption("utf-8");
+            tMonth.PopulateNew(2026, 12);
+            tMonth.SetColumnFactor(0, "2");
+            tMonth.SetColumnStartValue(0, "100");
+            tMonth.SetData(0, 0, "102.5");
+            tMonth.SetData(0, 1, "105");
+            tMonth.SetData(0, 3, "110.25");
+
+            Assert.Equal("0", tMonth.GetDataValueDifference(0, 2));
+            Assert.Equal("10.5", tMonth.GetDataValueDifference(0, 3));
+            Assert.Equal(205, tMonth.CalcMinOfEntries(0));
         }
 
         [Fact]
