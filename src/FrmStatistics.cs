@@ -234,7 +234,9 @@ namespace ConsumptionCalc
             }
             else
             {
-                Clipboard.SetImage(this.PctGraphic.Image);
+                // The clipboard gets an image of its own: the one shown is released at the
+                // next redraw, while the clipboard keeps its image until it is pasted.
+                Clipboard.SetImage(new Bitmap(this.PctGraphic.Image));
             }
         }
 
@@ -498,7 +500,8 @@ namespace ConsumptionCalc
             DrawLegend(ref tCanvas, this.PctGraphic.Width, this.PctGraphic.Height);
             tCanvas.Dispose();
 
-            // The graph shown before is released once the new one is in place.
+            // The graph shown before is released once the new one is in place; Copy gave the
+            // clipboard an image of its own.
             Image tOldImage = this.PctGraphic.Image;
             this.PctGraphic.Image = tBmp;
             if (tOldImage != null) tOldImage.Dispose();

@@ -134,7 +134,17 @@ namespace ConsumptionCalc.Tests
             Invoke(tMain, "MenPrint_Click");
             Assert.Equal("Page 1 / 2", sPage);
 
-            Answer(tForm => { Assert.IsType<FrmStatistics>(tForm); Click(tForm, "BtnOK"); });
+            // The graph copied to the clipboard outlives a redraw: reading the clipboard hands
+            // its image on, as a paste in another program does.
+            Answer(tForm =>
+            {
+                Assert.IsType<FrmStatistics>(tForm);
+                Find<TabControl>(tForm, "TabCtrl").SelectedIndex = 1;
+                Click(tForm, "BtnCopy");
+                Invoke(tForm, "ChkProgressive_Click");
+                Clipboard.GetImage();
+                Click(tForm, "BtnOK");
+            });
             Invoke(tMain, "MenStatistics_Click");
             AnswerClick("BtnNoToAll");
             tMain.Close();
